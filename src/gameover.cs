@@ -60,7 +60,7 @@ public class gameover : MonoBehaviour
     }
     public void home()
     {
-        SceneManager.LoadScene("main menu");
+        SceneManager.LoadScene("mainmenu");
     }
     public void next()
     {

@@ -18,7 +18,7 @@ public class menu : MonoBehaviour
     }
     public void missions()
     {
-        SceneManager.LoadScene("level");
+        SceneManager.LoadScene("levelselection");
     }
     public void options()
     {
