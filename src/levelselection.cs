@@ -32,39 +32,39 @@ public class levelselection : MonoBehaviour
         // has no check here.
         if (PlayerPrefs.GetInt("level2") == 2)
         {
-            level2.GetComponent<Button>().interactable = true;
+            level2.interactable = true;
         }
         if (PlayerPrefs.GetInt("level3") == 3)
         {
-            level3.GetComponent<Button>().interactable = true;
+            level3.interactable = true;
         }
         if (PlayerPrefs.GetInt("level4") == 4)
         {
-            level4.GetComponent<Button>().interactable = true;
+            level4.interactable = true;
         }
         if (PlayerPrefs.GetInt("level5") == 5)
         {
-            level5.GetComponent<Button>().interactable = true;
+            level5.interactable = true;
         }
         if (PlayerPrefs.GetInt("level6") == 6)
         {
-            level6.GetComponent<Button>().interactable = true;
+            level6.interactable = true;
         }
         if (PlayerPrefs.GetInt("level7") == 7)
         {
-            level7.GetComponent<Button>().interactable = true;
+            level7.interactable = true;
         }
         if (PlayerPrefs.GetInt("level8") == 8)
         {
-            level8.GetComponent<Button>().interactable = true;
+            level8.interactable = true;
         }
         if (PlayerPrefs.GetInt("level9") == 9)
         {
-            level9.GetComponent<Button>().interactable = true;
+            level9.interactable = true;
         }
         if (PlayerPrefs.GetInt("level10") == 10)
         {
-            level10.GetComponent<Button>().interactable = true;
+            level10.interactable = true;
         }
     }
     // Update is called once per frame
